@@ -97,7 +97,7 @@ namespace Android.Runtime
 
 		public static void DeleteGlobalRef (IntPtr jobject) => refs.TryRemove (jobject, out _);
 
-		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : NewGlobalRef (value.Handle);
+		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : NewLocal (Get (value.Handle));
 
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => NewLocal (new Method ((Type) Get (kls), name, signature));
 
